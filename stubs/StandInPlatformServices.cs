@@ -52,7 +52,7 @@ namespace XFComponents.Stubs
 
         public Assembly[] GetAssemblies()
         {
-            throw new NotSupportedException();
+            return AppDomain.CurrentDomain.GetAssemblies();
         }
 
         public Ticker CreateTicker()

@@ -19,7 +19,7 @@ namespace XFComponents.Ext
 
         //TappedCommandParameters
         public static readonly BindableProperty TappedCommandParametersProperty =
-            BindableProperty.Create("TappedCommand", typeof(object), typeof(object), null, BindingMode.TwoWay);
+            BindableProperty.Create("TappedCommandParameters", typeof(object), typeof(object), null, BindingMode.TwoWay);
 
         public object TappedCommandParameters
         {
