@@ -15,7 +15,7 @@ namespace XFComponents.Tests
         public void TapRunsTappedCommandWithItsParameters()
         {
             object received = null;
-            var button = new IconButton { TappedCommand = new Command(p => received = p), TappedCommandParameters = 7 };
+            var button = new IconButton { TappedCommand = new Command(p => received = p, p => p != null), TappedCommandParameters = 7 };
 
             Tap(button);
 

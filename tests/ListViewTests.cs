@@ -25,7 +25,7 @@ namespace XFComponents.Tests
         {
             object received = null;
             var list = GroupedList();
-            list.ItemTappedCommand = new Command(item => received = item);
+            list.ItemTappedCommand = new Command(item => received = item, item => item != null);
 
             list.NotifyRowTapped(1, 1);
 

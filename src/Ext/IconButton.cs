@@ -42,7 +42,7 @@ namespace XFComponents.Ext
         {
             //execute Command, if it possible
             if (this.TappedCommand != null)
-                if (this.TappedCommand.CanExecute(null))
+                if (this.TappedCommand.CanExecute(this.TappedCommandParameters))
                     this.TappedCommand.Execute(this.TappedCommandParameters);
         }
     }

@@ -44,7 +44,7 @@ namespace XFComponents.Ext
             // The tapped item, not the selected item, is passed to the command, since the
             // selection was just cleared.
             if (ItemTappedCommand != null)
-                if (ItemTappedCommand.CanExecute(null))
+                if (ItemTappedCommand.CanExecute(e.Item))
                     ItemTappedCommand.Execute(e.Item);
         }
     }
