@@ -23,7 +23,7 @@ namespace XFComponents.Ext
 
         public object TappedCommandParameters
         {
-            get { return (object)GetValue(TappedCommandParametersProperty); }
+            get { return GetValue(TappedCommandParametersProperty); }
             set { SetValue(TappedCommandParametersProperty, value); }
         }
 
